@@ -234,7 +234,7 @@ namespace JalbeTix.DotNet.BarcodeSimulator
                                 // Grey is the plain mean of the three colour bytes. For example,
                                 // B=30, G=60, R=90 gives 60.
                                 int b = (byteData[idx] + byteData[idx + 1] + byteData[idx + 2]) / 3;
-                                byteData2[idx + 3] = byteData[idx + 0];
+                                byteData2[idx + 3] = byteData[idx + 3];
                                 byteData2[idx + 2] = (byte)b;
                                 byteData2[idx + 1] = (byte)b;
                                 byteData2[idx + 0] = (byte)b;
@@ -309,10 +309,10 @@ namespace JalbeTix.DotNet.BarcodeSimulator
             {
                 for (int x = 0; x < bmp.Width; x++)
                 {
-                    // All three samples are R, so the stored value equals the red channel.
+                    // The stored value is the mean of R, G and B.
                     ary[0] = bmp.GetPixel(x, y).R;
-                    ary[1] = bmp.GetPixel(x, y).R;
-                    ary[2] = bmp.GetPixel(x, y).R;
+                    ary[1] = bmp.GetPixel(x, y).G;
+                    ary[2] = bmp.GetPixel(x, y).B;
                     gdataBoundingPtr[((y + offsetY) * gdataBoundingData.Stride) + (x + offsetX)]
                         = (byte)((ary[0] + ary[1] + ary[2]) / 3);
                 }
