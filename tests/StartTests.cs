@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 
 namespace JalbeTix.DotNet.Tests
@@ -9,8 +10,10 @@ namespace JalbeTix.DotNet.Tests
         {
             using (FormGs1 form = new FormGs1())
             {
+                Assert.Equal("00012345678901234567010123456789012302" + "01234567890123",
+                    Ui.Field<RichTextBox>(form, "mRichTextBoxInput").Text);
                 Assert.Equal("(00)012345678901234567(01)01234567890123(02)01234567890123",
-                    Ui.Field<System.Windows.Forms.RichTextBox>(form, "mRichTextBoxOutput").Text);
+                    Ui.Field<RichTextBox>(form, "mRichTextBoxOutput").Text);
             }
         }
     }
