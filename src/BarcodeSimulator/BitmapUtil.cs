@@ -358,7 +358,11 @@ namespace JalbeTix.DotNet.BarcodeSimulator
 
             // モノクロビットマップのPixelFormatもPixelFormat.Format1bppIndexedになる．
             Bitmap dst = new Bitmap(width, height, PixelFormat.Format1bppIndexed);
-            dst.SetResolution(src.HorizontalResolution, src.VerticalResolution);
+            // libgdiplus (Mono) gives a new bitmap a resolution of 0, which SetResolution refuses.
+            if (0 < src.HorizontalResolution && 0 < src.VerticalResolution)
+            {
+                dst.SetResolution(src.HorizontalResolution, src.VerticalResolution);
+            }
 
             // ロック
             Rectangle rect = new Rectangle(0, 0, width, height);
