@@ -97,9 +97,9 @@ namespace JalbeTix.DotNet
 		private void mButtonCopy_Click(object sender, EventArgs e)
 		{
 			// The clipboard gets a separate bitmap, so mAztecMenu stays usable for save and print.
+			// It is not disposed: Mono's clipboard reads it only when another program asks.
 			System.Drawing.Bitmap border = new Bitmap((Image)mAztecMenu);
 			Clipboard.SetImage(border);
-			border.Dispose();
 		}
 
 		/// <summary>
