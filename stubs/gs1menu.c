@@ -11,11 +11,12 @@
 #define AI_AFFIX_MAX 10     /* AI header / separator / trailer bytes */
 #define FNC_MAX 10          /* FNC1 user string bytes */
 #define AI_KEY_MAX 10       /* AIs that may carry their own header / separator / trailer */
-#define ORDER_MAX 64        /* AIs in the output order list */
-#define ELEMENT_MAX 64      /* elements in one input */
+#define ORDER_MAX 200       /* AIs in the output order list, more than FormGs1 lists */
+#define ELEMENT_MAX 400     /* elements in one input, more than fit the caller's output buffer */
 #define GS 0x1D
 
-typedef struct { int length; unsigned char bytes[AFFIX_MAX]; } Value;
+/* A saved value; the largest is the order list, each AI with its comma. */
+typedef struct { int length; unsigned char bytes[ORDER_MAX * 5]; } Value;
 
 /* The header, separator and trailer of one AI, or of all under the key ALL. */
 typedef struct { char key[5]; Value header, separator, trailer; } AiAffix;
@@ -179,7 +180,7 @@ static int runCommand(Settings *s, const unsigned char **p)
         return 1;
     }
     if (starts(p, "GS1ORDBK2")) {
-        return readSaved(p, &value, AFFIX_MAX) && setOrder(s, &value);
+        return readSaved(p, &value, ORDER_MAX * 5) && setOrder(s, &value);
     }
     if (starts(p, "GS1FNCBK2")) {
         return readSaved(p, &s->fncString, FNC_MAX);
