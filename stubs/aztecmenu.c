@@ -23,26 +23,26 @@ static struct zint_symbol *encode(const unsigned char *command, int commandCharC
     return symbol;
 }
 
-int FftAztec_MenuBitmapWidth(const unsigned char *command, int commandCharCount)
+/* The symbol's width or height in modules; 0 when it does not encode. */
+static int moduleCount(const unsigned char *command, int commandCharCount, int isHeight)
 {
     struct zint_symbol *symbol = encode(command, commandCharCount);
-    int width = 0;
+    int count = 0;
     if (symbol != NULL) {
-        width = symbol->bitmap_width;
+        count = isHeight ? symbol->bitmap_height : symbol->bitmap_width;
         ZBarcode_Delete(symbol);
     }
-    return width;
+    return count;
+}
+
+int FftAztec_MenuBitmapWidth(const unsigned char *command, int commandCharCount)
+{
+    return moduleCount(command, commandCharCount, 0);
 }
 
 int FftAztec_MenuBitmapHeight(const unsigned char *command, int commandCharCount)
 {
-    struct zint_symbol *symbol = encode(command, commandCharCount);
-    int height = 0;
-    if (symbol != NULL) {
-        height = symbol->bitmap_height;
-        ZBarcode_Delete(symbol);
-    }
-    return height;
+    return moduleCount(command, commandCharCount, 1);
 }
 
 /* One byte a module, rows bottom-up, 0 for a dark module and 255 for a light one. */
