@@ -165,7 +165,7 @@ namespace JalbeTix.DotNet.Tests
             Check("mRadioButtonDecimalPointEnabled");
             Assert.Equal("(3103)012.345", Output);
             Control<NumericUpDown>("mNumericUpDownDecimalPoint").Value = 1;
-            Assert.Equal("31010123" + "45", Input);
+            Assert.Equal("3101012345", Input);
             Assert.Equal("(3101)01234.5", Output);
         }
 
