@@ -95,6 +95,8 @@ namespace JalbeTix.DotNet
 
         private void SetDataTable(Boolean isCommonAi)
         {
+            // 作り直す間はグリッドのバインドを外す (最後にバインドし直す)
+            this.mGridAffix.DataSource = null;
             // データテーブルをクリア
             this.mDtAffix.Columns.Clear();
             this.mDtAffix.Rows.Clear();
@@ -251,6 +253,7 @@ namespace JalbeTix.DotNet
                 FormAffixInput form = new FormAffixInput(initialText, titleText, this.mEncoding, true, affixCharCountMax);
                 form.ShowDialog();
                 dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = form.AffixText;
+                dgv.RefreshEdit();  // 開いている編集コントロールにも反映する
             }
         }
 

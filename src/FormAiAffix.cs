@@ -164,6 +164,8 @@ namespace JalbeTix.DotNet
         /// </param>
         void SetDataTable(bool isCommonAi)
         {
+            // 作り直す間はグリッドのバインドを外す (最後にバインドし直す)
+            mGridAffix.DataSource = null;
             // 各カラムをデータテーブルに格納
             mDtAffix.Columns.Clear();
             // Clearing first keeps mode switches from adding duplicate columns. Column order
@@ -427,6 +429,7 @@ namespace JalbeTix.DotNet
 
                 // 指定したセルに入力した文字列を格納する
                 dgTable.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dlg.AffixText;
+                dgTable.RefreshEdit();  // 開いている編集コントロールにも反映する
 
             }
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -61,7 +63,8 @@ namespace JalbeTix.DotNet.Tests
         }
 
         /// <summary>
-        /// Types the values into the first row of a dialog's grid, from its second column on.
+        /// Writes the values straight into a row of a dialog's grid, from its second column on,
+        /// past the editor that a click opens.
         /// </summary>
         private static void Type(Form dialog, int row, params string[] values)
         {
@@ -70,6 +73,45 @@ namespace JalbeTix.DotNet.Tests
             {
                 grid.Rows[row].Cells[i + 1].Value = values[i];
             }
+        }
+
+        /// <summary>
+        /// Clicks a cell of a dialog's grid as the mouse does, and hands the editor that opens to
+        /// edit, which must close it.
+        /// </summary>
+        private static void ClickCell(Form dialog, int column, int row, Action<Form> edit)
+        {
+            DataGridView grid = Ui.Field<DataGridView>(dialog, "mGridAffix");
+            grid.FirstDisplayedScrollingRowIndex = row;
+            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Assert.True(Ui.WithDialog(() => typeof(DataGridView)
+                .GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { click }), edit));
+        }
+
+        /// <summary>
+        /// Enters the values into a row of a dialog's grid, from its second column on, as a user
+        /// does: a click on each cell, then the text in the editor that opens, and its OK.
+        /// </summary>
+        private static void Enter(Form dialog, int row, params string[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+            {
+                ClickCell(dialog, i + 1, row, TypeInEditor(values[i]));
+            }
+        }
+
+        /// <summary>
+        /// Types the text into a cell's editor and closes it with OK.
+        /// </summary>
+        private static Action<Form> TypeInEditor(string text)
+        {
+            return editor =>
+            {
+                Ui.Field<TextBox>(editor, "mTextBoxEdit").Text = text;
+                Ui.Field<Button>(editor, "mButtonOk").PerformClick();
+            };
         }
 
         #region Picking AIs
@@ -219,7 +261,7 @@ namespace JalbeTix.DotNet.Tests
 
             Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonAiHeader")), dialog =>
             {
-                Type(dialog, 0, "<", "=", @"\t");
+                Enter(dialog, 0, "<", "=", @"\t");
                 Ui.Field<Button>(dialog, "mButtonOk").PerformClick();
             });
             Assert.Equal("<(10)=01234567890123456789[TAB][GS]<(17)=101200[TAB]", Output);
@@ -236,19 +278,23 @@ namespace JalbeTix.DotNet.Tests
 
             Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonAiHeader")), dialog =>
             {
-                Ui.Field<RadioButton>(dialog, "mRadioButtonIndividual").Checked = true;
+                Ui.Field<RadioButton>(dialog, "mRadioButtonIndividual").PerformClick();
                 DataGridView grid = Ui.Field<DataGridView>(dialog, "mGridAffix");
                 for (int row = 0; row < grid.Rows.Count; row++)
                 {
+                    if ("10".Equals(grid.Rows[row].Cells[0].Value))
+                    {
+                        Enter(dialog, row, "", "", "T");
+                    }
                     if ("310n".Equals(grid.Rows[row].Cells[0].Value))
                     {
-                        Type(dialog, row, "", "", "T");
+                        Enter(dialog, row, "<");
                     }
                 }
                 Ui.Field<Button>(dialog, "mButtonOk").PerformClick();
             });
 
-            Assert.Equal("(10)01234567890123456789[GS](3103)012345T", Output);
+            Assert.Equal("(10)01234567890123456789T[GS]<(3103)012345", Output);
         }
 
         [Fact]
@@ -313,17 +359,24 @@ namespace JalbeTix.DotNet.Tests
         #region Prefix / suffix dialog
 
         [Fact]
-        public void CommonPrefixAndSuffixWrapTheOutput()
+        public void CommonPrefixAndSuffixWrapTheOutputUntilCleared()
         {
             Pick("10");
 
             Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonGs1Affix")), dialog =>
             {
-                Type(dialog, 0, "PRE", @"\r\n");
+                Enter(dialog, 0, "PRE", @"\r\n");
                 Ui.Field<Button>(dialog, "mButtonOk").PerformClick();
             });
-
             Assert.Equal("PRE(10)01234567890123456789[CR][LF]\n", Output);
+
+            Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonGs1Affix")), dialog =>
+            {
+                Ui.Field<Button>(dialog, "mButtonClear").PerformClick();
+                ClickCell(dialog, 2, 0, TypeInEditor("END"));
+                Ui.Field<Button>(dialog, "mButtonOk").PerformClick();
+            });
+            Assert.Equal("(10)01234567890123456789END", Output);
         }
 
         [Fact]
@@ -333,25 +386,21 @@ namespace JalbeTix.DotNet.Tests
 
             Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonGs1Affix")), dialog =>
             {
-                DataGridView grid = Ui.Field<DataGridView>(dialog, "mGridAffix");
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-                // A click on the prefix cell opens its editor, where the AIM ID mode is chosen.
-                Ui.WithDialog(() => typeof(DataGridView)
-                    .GetMethod("OnCellMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(1, 0, 0, 0,
-                        new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) }), editor =>
+                // The prefix cell's editor is where the AIM ID mode is chosen.
+                ClickCell(dialog, 1, 0, editor =>
                 {
-                    Ui.Field<RadioButton>(editor, "mRadioButtonModeAimId").Checked = true;
+                    Ui.Field<RadioButton>(editor, "mRadioButtonModeAimId").PerformClick();
                     Ui.Field<Button>(editor, "mButtonOk").PerformClick();
                 });
+                ClickCell(dialog, 2, 0, TypeInEditor("END"));
                 Ui.Field<Button>(dialog, "mButtonOk").PerformClick();
             });
 
-            Assert.Equal("]C1(10)01234567890123456789", Output);
+            Assert.Equal("]C1(10)01234567890123456789END", Output);
             Check("mRadioButtonGsDataBar");
-            Assert.Equal("]e0(10)01234567890123456789", Output);
+            Assert.Equal("]e0(10)01234567890123456789END", Output);
             Check("mRadioButtonGsDataMatrix");
-            Assert.Equal("]d2(10)01234567890123456789", Output);
+            Assert.Equal("]d2(10)01234567890123456789END", Output);
         }
 
         #endregion
