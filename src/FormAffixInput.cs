@@ -55,9 +55,10 @@ namespace JalbeTix.DotNet
 
         private void mButtonCancel_Click(object sender, System.EventArgs e)
         {
-            // Cancel hands back the text the dialog was opened with, even if OK was rejected
-            // earlier.
+            // Cancel hands back the text last accepted with OK (the text the dialog was opened
+            // with until then), even if OK was rejected earlier, and shows it again next time.
             mAffixText = mOriginalText;
+            mTextBoxEdit.Text = mOriginalText;
             Close();
         }
 
@@ -72,6 +73,7 @@ namespace JalbeTix.DotNet
             }
 
             mAffixText = mTextBoxEdit.Text;
+            mOriginalText = mAffixText;
             Close();
         }
 

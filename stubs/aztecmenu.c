@@ -1,8 +1,7 @@
 /*
  * Replacement for the maker's AztecMenuDll, which can't be had: a small working stand-in written
- * from its caller (src/AztecMenu.cs) and ../shared/GS1MENU.md. It hands the encoding of a menu
- * command as an Aztec symbol to libzint (Debian's libzint-dev). Built as libAztecMenuDll.so beside
- * the program's exe.
+ * from its caller (src/AztecMenu.cs). It hands the encoding of a menu command as an Aztec symbol
+ * to libzint (Debian's libzint-dev). Built as libAztecMenuDll.so beside the program's exe.
  */
 #include <string.h>
 #include <zint.h>

@@ -1,8 +1,8 @@
 /*
  * Replacement for the maker's Gs1MenuDll, which can't be had: a small working stand-in written
- * from its callers (src/Gs1Format.cs, src/FormGs1.cs) and ../shared/GS1MENU.md. It keeps the
- * reader's GS1 settings in static state, runs the menu commands that FormGs1 builds and formats
- * GS1 element strings with them. Built as libGs1MenuDll.so beside the program's exe.
+ * from its callers (src/Gs1Format.cs, src/FormGs1.cs). It keeps the reader's GS1 settings in
+ * static state, runs the menu commands that FormGs1 builds and formats GS1 element strings with
+ * them. Built as libGs1MenuDll.so beside the program's exe.
  */
 #include <stddef.h>
 #include <string.h>

@@ -331,7 +331,7 @@ namespace JalbeTix.DotNet.Tests
         #region FNC1 user string dialog
 
         [Fact]
-        public void Fnc1UserStringReplacesGsAndTooLongAStringIsRefused()
+        public void Fnc1UserStringReplacesGsAndTooLongAStringOrCancelKeepsTheOneBefore()
         {
             Pick("10", "17");
             string message = null;
@@ -348,9 +348,21 @@ namespace JalbeTix.DotNet.Tests
                 edit.Text = "<FNC1>";
                 ok.PerformClick();
             });
+            Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonFncUserDefined")), dialog =>
+            {
+                Ui.Field<TextBox>(dialog, "mTextBoxEdit").Text = "zzz";
+                Ui.Field<Button>(dialog, "mButtonCancel").PerformClick();
+            });
+            string reopened = null;
+            Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonFncUserDefined")), dialog =>
+            {
+                reopened = Ui.Field<TextBox>(dialog, "mTextBoxEdit").Text;
+                Ui.Field<Button>(dialog, "mButtonCancel").PerformClick();
+            });
 
             Assert.Equal("最大文字数を越えています。", message);
             Assert.True(open);
+            Assert.Equal("<FNC1>", reopened);
             Assert.Equal("(10)01234567890123456789<FNC1>(17)101200", Output);
         }
 
