@@ -1687,6 +1687,7 @@ namespace JalbeTix.DotNet
 			byte[] bytes = mEncoding.GetBytes(digits);
 
 			int i = 0;
+			bool trail = false;	// このバイトがシフトJISの2バイト文字の2バイト目か
 			while (i < bytes.Length)
 			{
 				// Bytes are widened one at a time, so a multi-byte character becomes one hex pair
@@ -1695,8 +1696,9 @@ namespace JalbeTix.DotNet
 				bool digitsOK = false;
 				// A backslash followed by n, r, t or a second backslash becomes a single control
 				// character. A trailing lone backslash has nothing after it and is emitted as
-				// itself.
-				if ('\\' == c && i < bytes.Length)
+				// itself, and so is a 5C that is the second byte of a Shift_JIS character (ソ is
+				// 83 5C).
+				if ('\\' == c && i < bytes.Length && !trail)
 				{
 					char d = (char)bytes[i++];
 					switch(d)

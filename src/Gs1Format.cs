@@ -171,19 +171,21 @@ namespace JalbeTix.DotNet
 
             //
             int index = 0;
+            bool trail = false;  // このバイトがシフトJISの2バイト文字の2バイト目か
             while (index < bytes.Length)
             {
                 char c = (char)bytes[index++];
-                // エスケープ文字の処理
-                if (('\\' == c) && (index < bytes.Length))
+                // エスケープ文字の処理。シフトJISの2バイト目の5C (ソは83 5C) はエスケープではない
+                if (('\\' == c) && (index < bytes.Length) && !trail)
                 {
                     switch ((char)bytes[index++])
                     {
-                        // A doubled backslash, backslash-s and any unknown escape all leave c as
-                        // the backslash. Each pair therefore counts as one byte.
+                        // A doubled backslash and any unknown escape leave c as the backslash,
+                        // and backslash-s gives a space. Each pair therefore counts as one byte.
                         case '\\':
                             break;
                         case 's':
+                            c = ' ';  // 空白
                             break;
                         case 'n':
                             c = '\n';  // 改行
@@ -198,6 +200,7 @@ namespace JalbeTix.DotNet
                             break;
                     }
                 }
+                trail = !trail && 932 == encoding.CodePage && ((0x81 <= c && c <= 0x9F) || (0xE0 <= c && c <= 0xFC));
 
                 // 文字コードを16進数に変換
                 int a = c >> 4;  //　上位桁

@@ -392,6 +392,22 @@ namespace JalbeTix.DotNet.Tests
         }
 
         [Fact]
+        public void ShiftJisCharacterWhoseSecondByteIs5CIsNoEscape()
+        {
+            Pick("10");
+
+            // ソ is 83 5C in Shift_JIS, and 5C is the backslash.
+            string message = Ui.Message(() => Ui.WithDialog(() => Ui.Click(Control<Button>("mButtonGs1Affix")), dialog =>
+            {
+                Enter(dialog, 0, "ソA");
+                Ui.Field<Button>(dialog, "mButtonOk").PerformClick();
+            }));
+
+            Assert.Null(message);
+            Assert.Equal("ソA(10)01234567890123456789", Output);
+        }
+
+        [Fact]
         public void AimIdModeWritesTheAimIdOfTheSymbology()
         {
             Pick("10");

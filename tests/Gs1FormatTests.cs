@@ -26,6 +26,13 @@ namespace JalbeTix.DotNet.Tests
             Assert.Equal("(10)ABC", Gs1Format.Format("10ABC", ShiftJis));
         }
 
+        [Fact]
+        public void BackslashSIsASpaceAndTheSecondByteOfAShiftJisCharacterIsNoEscape()
+        {
+            // ソ is 83 5C in Shift_JIS, and 5C is the backslash.
+            Assert.Equal("20835C6E0A", Gs1Format.ToHex(@"\sソn\n", ShiftJis));
+        }
+
         [Theory]
         [InlineData("5512")]
         [InlineData("01012345")]

@@ -34,9 +34,10 @@ namespace JalbeTix.DotNet.Tests
 
         /// <summary>
         /// Runs open, which shows a modal dialog, and hands that dialog to handle while it is up.
-        /// handle must close it. Returns false when no dialog came up.
+        /// handle must close it. Returns false when no dialog came up. With which, only a dialog
+        /// that it accepts is handed on.
         /// </summary>
-        public static bool WithDialog(Action open, Action<Form> handle)
+        public static bool WithDialog(Action open, Action<Form> handle, Func<Form, bool> which = null)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             bool shown = false;
@@ -46,7 +47,7 @@ namespace JalbeTix.DotNet.Tests
                 timer.Tick += (sender, e) =>
                 {
                     Form dialog = Application.OpenForms.Cast<Form>()
-                        .FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
+                        .FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f) && (which == null || which(f)));
                     if (dialog != null)
                     {
                         timer.Stop();
@@ -62,7 +63,7 @@ namespace JalbeTix.DotNet.Tests
 
         /// <summary>
         /// The text of the message box that open shows, closed with its button; null when none
-        /// comes up.
+        /// comes up. Any other dialog that open shows is left to open.
         /// </summary>
         public static string Message(Action open)
         {
@@ -72,7 +73,7 @@ namespace JalbeTix.DotNet.Tests
                 // Mono's message box draws its text itself and keeps it in this field.
                 text = Field<string>(box, "msgbox_text");
                 Field<Button[]>(box, "buttons")[0].PerformClick();
-            });
+            }, f => f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) != null);
             return text;
         }
     }
