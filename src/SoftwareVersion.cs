@@ -162,7 +162,7 @@ namespace JalbeTix.DotNet
                 for (int i = 0; i < this.mVersion.Length; i++)
                 {
                     // Only the leading digits of each part count, so "3beta" reads as 3; a part
-                    // with no leading digit gives an empty string, which Convert turns into 0.
+                    // with no leading digit gives "0", so it reads as 0.
                     this.mVersion[i] = Convert.ToInt32(ToFigure(elements[i]));
                 }
             }
@@ -201,7 +201,7 @@ namespace JalbeTix.DotNet
                     }
                     s.Append(c);
                 }
-                return s.ToString();
+                return (0 < s.Length) ? s.ToString() : "0";
             }
 
             private int[] mVersion;

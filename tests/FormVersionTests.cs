@@ -31,5 +31,13 @@ namespace JalbeTix.DotNet.Tests
 
             Assert.Equal("Software version information is not available.", e.Message);
         }
+
+        [Fact]
+        public void VersionPartWithNoLeadingDigitReadsAs0()
+        {
+            SoftwareVersion.Parser version = new SoftwareVersion.Parser("1.2.beta");
+
+            Assert.Equal(new[] { 1, 2, 0, 0 }, new[] { version.Major, version.Minor, version.Build, version.Revision });
+        }
     }
 }
