@@ -19,6 +19,18 @@ namespace JalbeTix.DotNet.Tests
         }
 
         [Fact]
+        public void LoadingAnImageLeavesItsFileClosed()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "bitmaputil-load.png");
+            BitmapUtil.UniformColorBitmap(2, 2, Color.FromArgb(255, 255, 0, 0)).Save(file, ImageFormat.Png);
+
+            Image image = BitmapUtil.LoadAsFormat32bppArgb(file);
+
+            Assert.Equal(Color.FromArgb(255, 255, 0, 0).ToArgb(), ((Bitmap)image).GetPixel(1, 1).ToArgb());
+            File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+        }
+
+        [Fact]
         public void DecomposeKeepsTheAlphaOfAnOpaquePixelInTheGreyImage()
         {
             string file = Path.Combine(Path.GetTempPath(), "bitmaputil-red.png");

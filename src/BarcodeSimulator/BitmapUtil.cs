@@ -64,18 +64,22 @@ namespace JalbeTix.DotNet.BarcodeSimulator
         public static Image LoadAsFormat32bppArgb(string fileName)
         {
             // 画像ファイルをロードする
-            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-            Bitmap bmpOriginal = (Bitmap)Image.FromStream(fs);
-            // 元画像に合わせた描画領域を定義する
-            Rectangle rect = new Rectangle(0, 0, bmpOriginal.Width, bmpOriginal.Height);
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            using (Bitmap bmpOriginal = (Bitmap)Image.FromStream(fs))
+            {
+                // 元画像に合わせた描画領域を定義する
+                Rectangle rect = new Rectangle(0, 0, bmpOriginal.Width, bmpOriginal.Height);
 
-            // 描画先画像を作成する
-            Image dstImage = new Bitmap(bmpOriginal.Width, bmpOriginal.Height);
-            Graphics gpcDstImage = System.Drawing.Graphics.FromImage(dstImage);
-
-            // copy原画像描画領域を描画先画像にCopyする。
-            gpcDstImage.DrawImage(Image.FromFile(fileName), rect);
-            return dstImage;
+                // 描画先画像を作成する
+                Image dstImage = new Bitmap(bmpOriginal.Width, bmpOriginal.Height);
+                using (Graphics gpcDstImage = System.Drawing.Graphics.FromImage(dstImage))
+                using (Image imageFile = Image.FromFile(fileName))
+                {
+                    // copy原画像描画領域を描画先画像にCopyする。
+                    gpcDstImage.DrawImage(imageFile, rect);
+                }
+                return dstImage;
+            }
         }
         /// <summary>
         /// 指定した Bitmap を Format32bppArgb に変換し、画素データを格納した byte配列を戻す
@@ -125,6 +129,7 @@ namespace JalbeTix.DotNet.BarcodeSimulator
                 }
             }
             bmp01.UnlockBits(bmpData11);
+            bmp01.Dispose();
 
             return byteData;
         }
@@ -156,12 +161,13 @@ namespace JalbeTix.DotNet.BarcodeSimulator
                 {
                     mIsFirstTrial = false;
                     mFilterIndex = openFileDialog1.FilterIndex;
-                    System.IO.Stream fs = openFileDialog1.OpenFile();
-                    // The name is stored before loading. If loading throws, the name is still
-                    // returned while BitmapImage stays null.
-                    mFileName = openFileDialog1.FileName;
-                    mBitmap = (Bitmap)LoadAsFormat32bppArgb(mFileName);
-                    fs.Close();
+                    using (System.IO.Stream fs = openFileDialog1.OpenFile())
+                    {
+                        // The name is stored before loading. If loading throws, the name is still
+                        // returned while BitmapImage stays null.
+                        mFileName = openFileDialog1.FileName;
+                        mBitmap = (Bitmap)LoadAsFormat32bppArgb(mFileName);
+                    }
                 }
             }
             catch (Exception ex)
@@ -295,7 +301,8 @@ namespace JalbeTix.DotNet.BarcodeSimulator
                 palette.Entries[p] = Color.FromArgb(p, p, p);
 
             pImage.Palette = palette;
-            Rectangle gDataBoundingbox = new Rectangle(0, 0, bmp.Width, bmp.Height);
+            // The whole target is locked, since the centred picture is written at an offset.
+            Rectangle gDataBoundingbox = new Rectangle(0, 0, pImage.Width, pImage.Height);
             BitmapData gdataBoundingData = pImage.LockBits(gDataBoundingbox,
                 ImageLockMode.ReadWrite, pImage.PixelFormat);
             byte* gdataBoundingPtr = (byte*)gdataBoundingData.Scan0.ToPointer();
@@ -473,10 +480,11 @@ namespace JalbeTix.DotNet.BarcodeSimulator
             // 描画先画像を作成する
             Bitmap dstImage = new Bitmap(bmpOriginal.Width, bmpOriginal.Height);
             Rectangle rect = new Rectangle(0, 0, bmpOriginal.Width, bmpOriginal.Height);
-            Graphics gpcDstImage = System.Drawing.Graphics.FromImage(dstImage);
-
-            // copy原画像描画領域を描画先画像にCopyする。
-            gpcDstImage.DrawImage(bmpOriginal, rect);
+            using (Graphics gpcDstImage = System.Drawing.Graphics.FromImage(dstImage))
+            {
+                // copy原画像描画領域を描画先画像にCopyする。
+                gpcDstImage.DrawImage(bmpOriginal, rect);
+            }
             return dstImage;
         }
 
