@@ -136,8 +136,12 @@ namespace JalbeTix.DotNet
 							}
 						}
 					}
-					// The result is converted to a 1 bit per pixel indexed bitmap.
-					return (DotNet.BarcodeSimulator.BitmapUtil.ConvertTo1bbpIndexed(bitmap));
+					// The result is converted to a 1 bit per pixel indexed bitmap, and the full-colour
+					// one is released.
+					using (bitmap)
+					{
+						return (DotNet.BarcodeSimulator.BitmapUtil.ConvertTo1bbpIndexed(bitmap));
+					}
 				}
 			}
 		}

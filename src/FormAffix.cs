@@ -253,6 +253,7 @@ namespace JalbeTix.DotNet
                 FormAffixInput form = new FormAffixInput(initialText, titleText, this.mEncoding, true, affixCharCountMax);
                 form.ShowDialog();
                 dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = form.AffixText;
+                form.Dispose();
                 dgv.RefreshEdit();  // 開いている編集コントロールにも反映する
             }
         }

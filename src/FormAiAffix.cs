@@ -429,6 +429,7 @@ namespace JalbeTix.DotNet
 
                 // 指定したセルに入力した文字列を格納する
                 dgTable.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = dlg.AffixText;
+                dlg.Dispose();
                 dgTable.RefreshEdit();  // 開いている編集コントロールにも反映する
 
             }

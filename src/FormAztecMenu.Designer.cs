@@ -17,6 +17,15 @@ namespace JalbeTix.DotNet
 			{
 				components.Dispose();
 			}
+			// The symbol and its preview are released with the dialog.
+			if (disposing && (mAztecMenu != null))
+			{
+				mAztecMenu.Dispose();
+			}
+			if (disposing && (mPictureBoxAztecMenu.Image != null))
+			{
+				mPictureBoxAztecMenu.Image.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

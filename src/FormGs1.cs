@@ -1723,6 +1723,7 @@ namespace JalbeTix.DotNet
 						break;
 					}
 				}
+				trail = !trail && 932 == mEncoding.CodePage && ((0x81 <= c && c <= 0x9F) || (0xE0 <= c && c <= 0xFC));
 				if (!digitsOK)
 				{
 					// Each byte becomes exactly two uppercase hex digits, high nibble first. For
@@ -1967,12 +1968,14 @@ namespace JalbeTix.DotNet
 			// The dialog receives the command as displayed, including its leading prefix.
 			FormAztecMenu form = new FormAztecMenu(mRichTextBoxCommand.Text);
 			form.ShowDialog();
+			form.Dispose();
 		}
 	
 		private void mToolStripMenuItemVersion_Click(object sender, System.EventArgs e)
 		{
 			FormVersion version = new FormVersion("JalbeTix.DotNet.version.fft_gs1_editor.txt");
 			version.ShowDialog();			
+			version.Dispose();
 		}
 
 		private void mLabelInput_Click(object sender, EventArgs e)
