@@ -140,7 +140,7 @@ namespace JalbeTix.DotNet
 					// one is released.
 					using (bitmap)
 					{
-						return (DotNet.BarcodeSimulator.BitmapUtil.ConvertTo1bbpIndexed(bitmap));
+						return (DotNet.BarcodeSimulator.BitmapUtil.ConvertTo1bppIndexed(bitmap));
 					}
 				}
 			}

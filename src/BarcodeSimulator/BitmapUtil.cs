@@ -57,7 +57,7 @@ namespace JalbeTix.DotNet.BarcodeSimulator
             get { return mBitmapBw; }
         }
         /// <summary>
-        /// 指定した画像ファイルを、強制的に Pixcelformat.Format32bppArgb として ロードする。
+        /// 指定した画像ファイルを、強制的に PixelFormat.Format32bppArgb として ロードする。
         /// </summary>
         /// <param name="fileName"></param>
         /// <returns></returns>
@@ -88,21 +88,21 @@ namespace JalbeTix.DotNet.BarcodeSimulator
         /// <returns></returns>
         public static unsafe byte[] GenerateMonochromeImage(Bitmap bmpOriginal)
         {
-            Bitmap bmp01 = ToFormat32bppArgb(bmpOriginal);
-            int width = bmp01.Width;
-            int height = bmp01.Height;
+            Bitmap bmpArgb = ToFormat32bppArgb(bmpOriginal);
+            int width = bmpArgb.Width;
+            int height = bmpArgb.Height;
 
-            Rectangle rectangle11 = new Rectangle(0, 0, width, height);
-            BitmapData bmpData11 = bmp01.LockBits(
-                rectangle11,
+            Rectangle rectangle = new Rectangle(0, 0, width, height);
+            BitmapData bmpData = bmpArgb.LockBits(
+                rectangle,
                 System.Drawing.Imaging.ImageLockMode.ReadWrite,
-                bmp01.PixelFormat
+                bmpArgb.PixelFormat
                 );
-            byte* bmp01Ptr = (byte*)bmpData11.Scan0.ToPointer();
+            byte* bmpPtr = (byte*)bmpData.Scan0.ToPointer();
             int nBytesPerPixel = 4;
             // ToFormat32bppArgb always returns Format32bppArgb, so the default branch is not
             // reached through this path.
-            switch (bmp01.PixelFormat)
+            switch (bmpArgb.PixelFormat)
             {
                 case PixelFormat.Format32bppArgb:
                     nBytesPerPixel = 4;
@@ -118,18 +118,18 @@ namespace JalbeTix.DotNet.BarcodeSimulator
                 int start = width * y;
                 // Stride can exceed width * 4, so the source row start is taken from Stride and
                 // not from width.
-                int pStart = bmpData11.Stride * y;
+                int pStart = bmpData.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    byteData[(nBytesPerPixel * (start + x))] = bmp01Ptr[pStart];
-                    byteData[(nBytesPerPixel * (start + x) + 1)] = bmp01Ptr[pStart + 1];
-                    byteData[(nBytesPerPixel * (start + x) + 2)] = bmp01Ptr[pStart + 2];
-                    byteData[(nBytesPerPixel * (start + x) + 3)] = bmp01Ptr[pStart + 3];
+                    byteData[(nBytesPerPixel * (start + x))] = bmpPtr[pStart];
+                    byteData[(nBytesPerPixel * (start + x) + 1)] = bmpPtr[pStart + 1];
+                    byteData[(nBytesPerPixel * (start + x) + 2)] = bmpPtr[pStart + 2];
+                    byteData[(nBytesPerPixel * (start + x) + 3)] = bmpPtr[pStart + 3];
                     pStart += nBytesPerPixel;
                 }
             }
-            bmp01.UnlockBits(bmpData11);
-            bmp01.Dispose();
+            bmpArgb.UnlockBits(bmpData);
+            bmpArgb.Dispose();
 
             return byteData;
         }
@@ -177,7 +177,7 @@ namespace JalbeTix.DotNet.BarcodeSimulator
             return mFileName;
         }
         /// <summary>
-        /// Bitmap を Red, Gree, Blue に分離し、それぞれ単色になったものを Bitmap に格納する
+        /// Bitmap を Red, Green, Blue に分離し、それぞれ単色になったものを Bitmap に格納する
         /// </summary>
         /// <param name="fileName"></param>
         public void Decompose(string fileName)
@@ -352,12 +352,12 @@ namespace JalbeTix.DotNet.BarcodeSimulator
         /// </summary>
         /// <param name="src"></param>
         /// <returns></returns>
-        public static Bitmap ConvertTo1bbpIndexed(Bitmap src)
+        public static Bitmap ConvertTo1bppIndexed(Bitmap src)
         {
             // LuminanceCutOff: 輝度が128未満の色が黒，128以上が白になる．
-            return ConvertTo1bbpIndexed(src, 128);
+            return ConvertTo1bppIndexed(src, 128);
         }
-        public static unsafe Bitmap ConvertTo1bbpIndexed(Bitmap src, int luminanceCutOff)
+        public static unsafe Bitmap ConvertTo1bppIndexed(Bitmap src, int luminanceCutOff)
         {
             // 画像のサイズ
             int width = src.Width;
@@ -407,7 +407,7 @@ namespace JalbeTix.DotNet.BarcodeSimulator
                         // 白黒にするために，その画素の色を調べる
                         pixel = src.GetPixel((int)x, (int)y);
                         // 書き込む位置
-                        p = (byte*)(data + y * byteWidth + (x / 8));
+                        p = data + y * byteWidth + (x / 8);
                         // 書き込む位置は1bitの中の何bit目か(例えば9番目の画素だったら10000000を使う)
                         bitPosition = (byte)(128 >> (int)(x % 8));
 
