@@ -40,7 +40,7 @@ namespace JalbeTix.DotNet
             mButtonOkay.TabIndex = 0;
             mButtonOkay.Text = "OK";
             mButtonOkay.UseVisualStyleBackColor = true;
-            mButtonOkay.Click += new System.EventHandler(this.button1_Click);
+            mButtonOkay.Click += new System.EventHandler(this.mButtonOkay_Click);
             // 
             // mLabelTitle
             // 
@@ -62,7 +62,7 @@ namespace JalbeTix.DotNet
             this.mLinkLabelHomePage.TabIndex = 2;
             this.mLinkLabelHomePage.TabStop = true;
             this.mLinkLabelHomePage.Text = "http://www.vendor.example";
-            this.mLinkLabelHomePage.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.mLinkLabelHomePage.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.mLinkLabelHomePage_LinkClicked);
             // 
             // mLabelVersion
             // 

@@ -51,12 +51,12 @@ namespace JalbeTix.DotNet
            this.Text = mLabelTitle.Text;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void mButtonOkay_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void mLinkLabelHomePage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The link label's text is passed to the shell, which opens it with its default
             // handler.
