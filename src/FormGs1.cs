@@ -63,7 +63,7 @@ namespace JalbeTix.DotNet
 		private System.Windows.Forms.TabControl mTabControlSetting;
 		private System.Windows.Forms.TabPage mTabPageGeneric;
 		private System.Windows.Forms.TabPage mTabPageAiFormat;
-		private System.Windows.Forms.TabPage mTabPagMiscellaneous;
+		private System.Windows.Forms.TabPage mTabPageMiscellaneous;
 		private System.Windows.Forms.GroupBox mGroupBoxEan13Emulation;
 		private System.Windows.Forms.CheckBox mCheckBoxGtinCheckDigit;
 		private System.Windows.Forms.RadioButton mRadioButtonGtinEmulationNon;
@@ -77,7 +77,7 @@ namespace JalbeTix.DotNet
 		private System.Windows.Forms.RadioButton mRadioButtonExtendedUrlDisabled;
 		private System.Windows.Forms.Label mLabelDecimalPoint;
 		private System.Windows.Forms.NumericUpDown mNumericUpDownDecimalPoint;
-		private System.Windows.Forms.RadioButton mRadioButtonExtendedUrlEnabledEvenifGtin;
+		private System.Windows.Forms.RadioButton mRadioButtonExtendedUrlEnabledEvenIfGtin;
 		private JalbeTix.DotNet.FormAiAffix mFormAiAffix;
 		private JalbeTix.DotNet.FormAiOrder mFormAiOrder;
 		private JalbeTix.DotNet.FormAffixInput mFormFnc;
@@ -151,7 +151,7 @@ namespace JalbeTix.DotNet
             this.mTabControlSetting = new System.Windows.Forms.TabControl();
             this.mTabPageGeneric = new System.Windows.Forms.TabPage();
             this.mTabPageAiFormat = new System.Windows.Forms.TabPage();
-            this.mTabPagMiscellaneous = new System.Windows.Forms.TabPage();
+            this.mTabPageMiscellaneous = new System.Windows.Forms.TabPage();
             this.mGroupBoxExtendedUrl = new System.Windows.Forms.GroupBox();
             this.mRadioButtonExtendedUrlEnabledUnlessGtin = new System.Windows.Forms.RadioButton();
             this.mRadioButtonExtendedUrlDisabled = new System.Windows.Forms.RadioButton();
@@ -163,7 +163,7 @@ namespace JalbeTix.DotNet
             this.mRadioButtonGtinEmulation14 = new System.Windows.Forms.RadioButton();
             this.mRadioButtonGtinEmulation13 = new System.Windows.Forms.RadioButton();
             this.mCheckBoxGtinCheckDigit = new System.Windows.Forms.CheckBox();
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin = new System.Windows.Forms.RadioButton();
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin = new System.Windows.Forms.RadioButton();
             this.mGroupBoxGs1.SuspendLayout();
             this.mGroupBoxFncFormat.SuspendLayout();
             this.mGroupBoxDate.SuspendLayout();
@@ -178,7 +178,7 @@ namespace JalbeTix.DotNet
             this.mTabControlSetting.SuspendLayout();
             this.mTabPageGeneric.SuspendLayout();
             this.mTabPageAiFormat.SuspendLayout();
-            this.mTabPagMiscellaneous.SuspendLayout();
+            this.mTabPageMiscellaneous.SuspendLayout();
             this.mGroupBoxExtendedUrl.SuspendLayout();
             this.mGroupBoxDecimalPoint.SuspendLayout();
             this.mGroupBoxEan13Emulation.SuspendLayout();
@@ -796,7 +796,7 @@ namespace JalbeTix.DotNet
             // 
             this.mTabControlSetting.Controls.Add(this.mTabPageGeneric);
             this.mTabControlSetting.Controls.Add(this.mTabPageAiFormat);
-            this.mTabControlSetting.Controls.Add(this.mTabPagMiscellaneous);
+            this.mTabControlSetting.Controls.Add(this.mTabPageMiscellaneous);
             this.mTabControlSetting.Location = new System.Drawing.Point(475, 44);
             this.mTabControlSetting.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
             this.mTabControlSetting.Name = "mTabControlSetting";
@@ -833,24 +833,24 @@ namespace JalbeTix.DotNet
             this.mTabPageAiFormat.Text = "AIフォーマット";
             this.mTabPageAiFormat.UseVisualStyleBackColor = true;
             // 
-            // mTabPagMiscellaneous
+            // mTabPageMiscellaneous
             // 
-            this.mTabPagMiscellaneous.Controls.Add(this.mGroupBoxExtendedUrl);
-            this.mTabPagMiscellaneous.Controls.Add(this.mGroupBoxDecimalPoint);
-            this.mTabPagMiscellaneous.Controls.Add(this.mGroupBoxEan13Emulation);
-            this.mTabPagMiscellaneous.Controls.Add(this.mGroupBoxDate);
-            this.mTabPagMiscellaneous.Location = new System.Drawing.Point(4, 28);
-            this.mTabPagMiscellaneous.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
-            this.mTabPagMiscellaneous.Name = "mTabPagMiscellaneous";
-            this.mTabPagMiscellaneous.Padding = new System.Windows.Forms.Padding(5, 4, 5, 4);
-            this.mTabPagMiscellaneous.Size = new System.Drawing.Size(754, 430);
-            this.mTabPagMiscellaneous.TabIndex = 2;
-            this.mTabPagMiscellaneous.Text = "その他";
-            this.mTabPagMiscellaneous.UseVisualStyleBackColor = true;
+            this.mTabPageMiscellaneous.Controls.Add(this.mGroupBoxExtendedUrl);
+            this.mTabPageMiscellaneous.Controls.Add(this.mGroupBoxDecimalPoint);
+            this.mTabPageMiscellaneous.Controls.Add(this.mGroupBoxEan13Emulation);
+            this.mTabPageMiscellaneous.Controls.Add(this.mGroupBoxDate);
+            this.mTabPageMiscellaneous.Location = new System.Drawing.Point(4, 28);
+            this.mTabPageMiscellaneous.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
+            this.mTabPageMiscellaneous.Name = "mTabPageMiscellaneous";
+            this.mTabPageMiscellaneous.Padding = new System.Windows.Forms.Padding(5, 4, 5, 4);
+            this.mTabPageMiscellaneous.Size = new System.Drawing.Size(754, 430);
+            this.mTabPageMiscellaneous.TabIndex = 2;
+            this.mTabPageMiscellaneous.Text = "その他";
+            this.mTabPageMiscellaneous.UseVisualStyleBackColor = true;
             // 
             // mGroupBoxExtendedUrl
             // 
-            this.mGroupBoxExtendedUrl.Controls.Add(this.mRadioButtonExtendedUrlEnabledEvenifGtin);
+            this.mGroupBoxExtendedUrl.Controls.Add(this.mRadioButtonExtendedUrlEnabledEvenIfGtin);
             this.mGroupBoxExtendedUrl.Controls.Add(this.mRadioButtonExtendedUrlEnabledUnlessGtin);
             this.mGroupBoxExtendedUrl.Controls.Add(this.mRadioButtonExtendedUrlDisabled);
             this.mGroupBoxExtendedUrl.Location = new System.Drawing.Point(377, 15);
@@ -984,17 +984,17 @@ namespace JalbeTix.DotNet
             this.mCheckBoxGtinCheckDigit.UseVisualStyleBackColor = true;
             this.mCheckBoxGtinCheckDigit.CheckedChanged += new System.EventHandler(this.mRadioButton_CheckedChanged);
             // 
-            // mRadioButtonExtendedUrlEnabledEvenifGtin
+            // mRadioButtonExtendedUrlEnabledEvenIfGtin
             // 
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.AutoSize = true;
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.Location = new System.Drawing.Point(33, 95);
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.Name = "mRadioButtonExtendedUrlEnabledEvenifGtin";
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.Size = new System.Drawing.Size(238, 22);
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.TabIndex = 2;
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.TabStop = true;
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.Text = "URLを有効にする(URL優先)";
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.UseVisualStyleBackColor = true;
-            this.mRadioButtonExtendedUrlEnabledEvenifGtin.CheckedChanged += new System.EventHandler(this.mRadioButton_CheckedChanged);
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.AutoSize = true;
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.Location = new System.Drawing.Point(33, 95);
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.Name = "mRadioButtonExtendedUrlEnabledEvenIfGtin";
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.Size = new System.Drawing.Size(238, 22);
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.TabIndex = 2;
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.TabStop = true;
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.Text = "URLを有効にする(URL優先)";
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.UseVisualStyleBackColor = true;
+            this.mRadioButtonExtendedUrlEnabledEvenIfGtin.CheckedChanged += new System.EventHandler(this.mRadioButton_CheckedChanged);
             // 
             // FormGs1
             // 
@@ -1040,7 +1040,7 @@ namespace JalbeTix.DotNet
             this.mTabControlSetting.ResumeLayout(false);
             this.mTabPageGeneric.ResumeLayout(false);
             this.mTabPageAiFormat.ResumeLayout(false);
-            this.mTabPagMiscellaneous.ResumeLayout(false);
+            this.mTabPageMiscellaneous.ResumeLayout(false);
             this.mGroupBoxExtendedUrl.ResumeLayout(false);
             this.mGroupBoxExtendedUrl.PerformLayout();
             this.mGroupBoxDecimalPoint.ResumeLayout(false);
@@ -1204,8 +1204,8 @@ namespace JalbeTix.DotNet
 			mFormAiOrder = new FormAiOrder(mListBoxAi, false);
 			// The byte limit shown in this message and the limit passed to the dialog come from
 			// the same call, so the two stay in agreement.
-			String temp = "FNC1を編集中です。最大文字数は、" + Gs1Format.FncUserDefinedCharCountMax() + "バイトです。\r\n";
-			mFormFnc = new FormAffixInput("", temp, mEncoding, false, Gs1Format.FncUserDefinedCharCountMax());
+			String message = "FNC1を編集中です。最大文字数は、" + Gs1Format.FncUserDefinedCharCountMax() + "バイトです。\r\n";
+			mFormFnc = new FormAffixInput("", message, mEncoding, false, Gs1Format.FncUserDefinedCharCountMax());
 			mFormGs1Affix = new FormAffix();
 
 			// Selecting indexes 0, 1 and 2 in turn fires SelectedIndexChanged each time. That
@@ -1257,8 +1257,7 @@ namespace JalbeTix.DotNet
 			Array.Copy(byteStr, terminatedByteStr, byteStr.Length);
 			terminatedByteStr[terminatedByteStr.Length - 1] = 0;	// auto terminator
 
-			byteStr = terminatedByteStr;
-			return byteStr;
+			return terminatedByteStr;
 		}
 
 		/// <summary>
@@ -1412,8 +1411,7 @@ namespace JalbeTix.DotNet
 			{
 				return "";
 			}
-			String gtinEmuChk = "GS1GTINCKD1";
-			return gtinEmuChk;
+			return "GS1GTINCKD1";
 		}
 
 		/// <summary>
@@ -1441,7 +1439,7 @@ namespace JalbeTix.DotNet
 			{
 				return extendedUrl + "1";
 			}
-			else if (mRadioButtonExtendedUrlEnabledEvenifGtin.Checked) 
+			else if (mRadioButtonExtendedUrlEnabledEvenIfGtin.Checked) 
 			{
 				return extendedUrl + "2";
 			}
@@ -1693,7 +1691,6 @@ namespace JalbeTix.DotNet
 				// Bytes are widened one at a time, so a multi-byte character becomes one hex pair
 				// per byte and the sequence is kept as encoded.
 				char c = (char) bytes[i++];
-				bool digitsOK = false;
 				// A backslash followed by n, r, t or a second backslash becomes a single control
 				// character. A trailing lone backslash has nothing after it and is emitted as
 				// itself, and so is a 5C that is the second byte of a Shift_JIS character (ソ is
@@ -1724,15 +1721,12 @@ namespace JalbeTix.DotNet
 					}
 				}
 				trail = !trail && 932 == mEncoding.CodePage && ((0x81 <= c && c <= 0x9F) || (0xE0 <= c && c <= 0xFC));
-				if (!digitsOK)
-				{
-					// Each byte becomes exactly two uppercase hex digits, high nibble first. For
-					// example, 'A' (0x41) gives "41" and a comma gives "2C".
-					int hh = c >> 4;
-					int ll = c & 0x0f;
-					sb.Append(hh.ToString("X"));
-					sb.Append(ll.ToString("X"));
-				}
+				// Each byte becomes exactly two uppercase hex digits, high nibble first. For
+				// example, 'A' (0x41) gives "41" and a comma gives "2C".
+				int hh = c >> 4;
+				int ll = c & 0x0f;
+				sb.Append(hh.ToString("X"));
+				sb.Append(ll.ToString("X"));
 			}
 
 			return sb.ToString();
@@ -1753,22 +1747,22 @@ namespace JalbeTix.DotNet
 				IGs1ElementString str = (IGs1ElementString) mListBoxAiSelected.Items[i];
 
 				mRichTextBoxInput.SelectionColor = Color.Red;
-				string temp = str.ToString();
+				string label = str.ToString();
 				// These are substring checks over the whole label text, so any label containing
 				// one of the pairs has every 'n' replaced. For example, with a decimal setting of
 				// 3, "31nn" becomes "3133".
 				string[] strAi = { "31", "32", "33", "34", "35", "36" };
 				foreach (var ai in strAi)
 				{
-					if (0 <= temp.IndexOf(ai))
+					if (0 <= label.IndexOf(ai))
 					{
 						int selectNum = System.Convert.ToInt32(mNumericUpDownDecimalPoint.Value);
-						temp = temp.Replace("n", selectNum.ToString());
+						label = label.Replace("n", selectNum.ToString());
 						break;
 					}
 				}
-				mRichTextBoxInput.SelectedText = temp;
-				mOriginal += temp;
+				mRichTextBoxInput.SelectedText = label;
+				mOriginal += label;
 				mRichTextBoxInput.SelectionColor = Color.Black;
 				mRichTextBoxInput.SelectedText = str.DataField;
 				mOriginal += str.DataField;

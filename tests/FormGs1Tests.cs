@@ -220,7 +220,7 @@ namespace JalbeTix.DotNet.Tests
             Assert.Equal("www.barcode-vendor.example/01234567890123", Output);
             Check("mRadioButtonGtinEmulation13");
             Assert.Equal("123456789012", Output);
-            Check("mRadioButtonExtendedUrlEnabledEvenifGtin");
+            Check("mRadioButtonExtendedUrlEnabledEvenIfGtin");
             Assert.Equal("www.barcode-vendor.example/01234567890123", Output);
         }
 
