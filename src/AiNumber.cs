@@ -156,11 +156,9 @@ namespace JalbeTix.DotNet
         {
             get
             {
-                System.Text.StringBuilder str = new System.Text.StringBuilder("");
                 // A fixed six-character sample replaces the cycling digits and matches the base
                 // length of 6.
-                str.Append("101200");
-                return str.ToString();
+                return "101200";
             }
         }
     }

@@ -105,8 +105,7 @@ namespace JalbeTix.DotNet
             byte[] bExtendedStr = new byte[strBytes.Length + 1];
             Array.Copy(strBytes, bExtendedStr, strBytes.Length);
             bExtendedStr[bExtendedStr.Length - 1] = 0;
-            strBytes = bExtendedStr;
-            return strBytes;
+            return bExtendedStr;
         }
 
         public static void SetAimId(char aimLetter, char aimModifier)
@@ -152,8 +151,7 @@ namespace JalbeTix.DotNet
             // Each resulting byte becomes two hex digits, so half the length is the byte count
             // after escapes. For example, the five characters A\nB\t (with literal backslashes)
             // count 4 bytes.
-            string temp = ToHex(str, encoding);
-            return (int)(temp.Length / 2);
+            return ToHex(str, encoding).Length / 2;
         }
 
         #region ToHex: エスケープ文字列を16進数に変換

@@ -1,6 +1,3 @@
-using System.Text;
-using JalbeTix.DotNet;
-
 namespace JalbeTix.DotNet
 {
     class Gs1Url : Gs1VariableLength
@@ -24,8 +21,7 @@ namespace JalbeTix.DotNet
             {
                 // DataField always returns this fixed address, whatever the message passed to the
                 // constructor.
-                StringBuilder s = new StringBuilder("www.barcode-vendor.example");
-                return s.ToString();
+                return "www.barcode-vendor.example";
             }
         }
     }

@@ -48,7 +48,7 @@ namespace JalbeTix.DotNet
 					}
 					mPrintingPosition++;
 				}
-				e.Graphics.DrawString(oneLine, mPrintFont, Brushes.Black, (float)x, (float)y);
+				e.Graphics.DrawString(oneLine, mPrintFont, Brushes.Black, x, y);
 				y += (int)mPrintFont.GetHeight(e.Graphics);
 			}
 		}
