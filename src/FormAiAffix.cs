@@ -273,7 +273,7 @@ namespace JalbeTix.DotNet
                 for (int i = 1; i < columns.Count; i++)  // 0 はAIの識別用
                 {             
                     // 共通の場合は、行数は必ず 1行
-                    if ((int)Gs1Format.AiAffixCharCountMax() < Gs1Format.ByteCount(rows[0][i].ToString(), mEncoding))
+                    if (Gs1Format.AiAffixCharCountMax() < Gs1Format.ByteCount(rows[0][i].ToString(), mEncoding))
                     {
                         MessageBox.Show("最大文字数(" + Gs1Format.AiAffixCharCountMax() + "バイト)を越えています。");
                         return (false);
@@ -302,15 +302,15 @@ namespace JalbeTix.DotNet
                     bool hasValue = false;
                     for (int i = 1; i < columns.Count; i++)  // 0 はAIの識別用
                     {
-                        string strTemp = rows[r][i].ToString();
+                        string cellText = rows[r][i].ToString();
                         // Empty cells skip the byte check. A row whose three cells are all empty
                         // gets no entry, so its AI has no individual affix.
-                        if ("" != strTemp)
+                        if ("" != cellText)
                         {
                             hasValue = true;
 
                             // 最大文字数のチェック
-                            if ((int)Gs1Format.AiAffixCharCountMax() < Gs1Format.ByteCount(strTemp, mEncoding))
+                            if (Gs1Format.AiAffixCharCountMax() < Gs1Format.ByteCount(cellText, mEncoding))
                             {
                                 MessageBox.Show("最大文字数(" + Gs1Format.AiAffixCharCountMax() + "バイト)を越えています。");
                                 return (false);
@@ -322,28 +322,28 @@ namespace JalbeTix.DotNet
                     {
                         // This is the stored count plus one. With 10 already stored, the 11th
                         // non-empty row gives 11, which exceeds AI_COUNT_MAX and fails.
-                        int itemTemp = mIndividualHeader.Length + 1;
-                        if (AI_COUNT_MAX < itemTemp)
+                        int count = mIndividualHeader.Length + 1;
+                        if (AI_COUNT_MAX < count)
                         {
                             MessageBox.Show("個別に設定できるAIの最大数" + AI_COUNT_MAX.ToString() + "個を越えています。");
                             return (false);
                         }
 
-                        Array.Resize(ref mIndividualHeader, itemTemp);
-                        Array.Resize(ref mIndividualSeparator, itemTemp);
-                        Array.Resize(ref mIndividualTrailer, itemTemp);
-                        Array.Resize(ref mGs1ElementString, itemTemp);
+                        Array.Resize(ref mIndividualHeader, count);
+                        Array.Resize(ref mIndividualSeparator, count);
+                        Array.Resize(ref mIndividualTrailer, count);
+                        Array.Resize(ref mGs1ElementString, count);
 
-                        mIndividualHeader[itemTemp - 1] = rows[r][1].ToString();
-                        mIndividualSeparator[itemTemp - 1] = rows[r][2].ToString();
-                        mIndividualTrailer[itemTemp - 1] = rows[r][3].ToString();
+                        mIndividualHeader[count - 1] = rows[r][1].ToString();
+                        mIndividualSeparator[count - 1] = rows[r][2].ToString();
+                        mIndividualTrailer[count - 1] = rows[r][3].ToString();
                         // Row r came from list item r, so this cast requires the list items to
                         // implement IGs1ElementString. Any other item type throws
                         // InvalidCastException.
-                        mGs1ElementString[itemTemp - 1] = (IGs1ElementString)mListBoxAi.Items[r];
+                        mGs1ElementString[count - 1] = (IGs1ElementString)mListBoxAi.Items[r];
                     }
                 }
-            }   // if (rbCommon.Checked) else 
+            }   // if (mRadioButtonCommon.Checked) else
             return (true);
 
         }   // StringFromDataTable()
@@ -415,15 +415,15 @@ namespace JalbeTix.DotNet
                 // 現在の値を取得
                 string strCurrent = dgTable.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
-                string strTtile = (1 == e.ColumnIndex) ? "AIヘッダー" :
+                string strTitle = (1 == e.ColumnIndex) ? "AIヘッダー" :
                                   (2 == e.ColumnIndex) ? "AIセパレータ―" : "AIトレーラー";
 
                 int maxLength = Gs1Format.AiAffixCharCountMax();
-                strTtile += "を編集中です。最大文字数は、" + maxLength + "バイトです\r\n";
+                strTitle += "を編集中です。最大文字数は、" + maxLength + "バイトです\r\n";
 
                 // The editor gets the same encoding and byte limit that StringFromDataTable checks
                 // on OK.
-                FormAffixInput dlg = new FormAffixInput(strCurrent, strTtile,
+                FormAffixInput dlg = new FormAffixInput(strCurrent, strTitle,
                                                         mEncoding, false, maxLength);
                 dlg.ShowDialog();
 

@@ -57,7 +57,7 @@ namespace JalbeTix.DotNet
 		{
 			// A fresh PrintFormat is made for each print, so its read position starts at 0.
 			mPrintFormat = new PrintFormat(mMenu);
-			PrintDocument pd = new PrintDocument(); ;
+			PrintDocument pd = new PrintDocument();
 			pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
 			PrintDialog dialog = new PrintDialog();
 			dialog.Document = pd;
@@ -98,8 +98,8 @@ namespace JalbeTix.DotNet
 		{
 			// The clipboard gets a separate bitmap, so mAztecMenu stays usable for save and print.
 			// It is not disposed: Mono's clipboard reads it only when another program asks.
-			System.Drawing.Bitmap border = new Bitmap((Image)mAztecMenu);
-			Clipboard.SetImage(border);
+			System.Drawing.Bitmap copy = new Bitmap(mAztecMenu);
+			Clipboard.SetImage(copy);
 		}
 
 		/// <summary>
