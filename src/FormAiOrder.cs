@@ -5,8 +5,8 @@ namespace JalbeTix.DotNet
 {
 	public partial class FormAiOrder : Form
 	{
-		/// <param name="listBoxAi">使われるApllication Identifierの一覧</param>
-		/// <param name="isEnabledOutputExclusive">他のBarcodeを生成する処理から、他のApllication Identifierをつけないで出力して良いか</param>
+		/// <param name="listBoxAi">使われるApplication Identifierの一覧</param>
+		/// <param name="isEnabledOutputExclusive">他のBarcodeを生成する処理から、他のApplication Identifierをつけないで出力して良いか</param>
 		public FormAiOrder(ListBox listBoxAi, bool isEnabledOutputExclusive )
 		{
 			InitializeComponent();
@@ -56,7 +56,7 @@ namespace JalbeTix.DotNet
 		/// </summary>
 		private void Clear()
 		{
-			mAiInt = new int[0]; // ApplicationIdentifier : int[], index of mGs1 slide
+			mAiInt = new int[0]; // ApplicationIdentifier : int[], parallel to mGs1ElementString
 			mGs1ElementString = new IGs1ElementString[0];
 			mListBoxAiSelected.Items.Clear();
 		}
@@ -83,8 +83,8 @@ namespace JalbeTix.DotNet
 			for (int i = 0; i < mListBoxAiSelected.Items.Count; i++)
 			{
 				IGs1ElementString gs1 = (IGs1ElementString)mListBoxAiSelected.Items[i];
-				IGs1ElementString listBox = (IGs1ElementString)((ListBox)sender).Items[((ListBox)sender).SelectedIndex];
-				if ( gs1.AsAiNumber.ToInt32() == listBox.AsAiNumber.ToInt32() )
+				IGs1ElementString selected = (IGs1ElementString)((ListBox)sender).Items[((ListBox)sender).SelectedIndex];
+				if ( gs1.AsAiNumber.ToInt32() == selected.AsAiNumber.ToInt32() )
 				{
 					return;
 				}
@@ -96,7 +96,7 @@ namespace JalbeTix.DotNet
 			// entries.
 			if (1 == mListBoxAiSelected.Items.Count)
 			{
-				mAiInt = new int[1]; // ApplicationIdentifier : int[], index of mGs1 slide
+				mAiInt = new int[1]; // ApplicationIdentifier : int[], parallel to mGs1ElementString
 				mAiInt[0] = gs.AsAiNumber.ToInt32();
 				mGs1ElementString = new IGs1ElementString[1];
 				mGs1ElementString[0] = gs;
@@ -123,7 +123,7 @@ namespace JalbeTix.DotNet
 		/// </summary>
 		private int[] mAiInt = new int[0]; // ApplicationIdentifier : int[],
 		/// <summary>
-		/// Application Identifierに対応するスライドを格納する。
+		/// Application Identifierに対応するエレメント文字列を格納する。
 		/// </summary>
 		private IGs1ElementString[] mGs1ElementString = new IGs1ElementString[0];
 	}
