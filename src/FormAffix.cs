@@ -190,13 +190,13 @@ namespace JalbeTix.DotNet
                     Boolean isSet = false;
                     for(Int32 index = 1 ; index < dcc.Count ; ++index)
                     {
-                        String header = drc[i][index].ToString();
-                        if("" != header)
+                        String cellText = drc[i][index].ToString();
+                        if("" != cellText)
                         {
                             isSet = true;
 
                             // ヘッダ・トレイラのバイト数チェック
-                            if(Gs1Format.AffixCharCountMax() < Gs1Format.ByteCount(header, this.mEncoding))
+                            if(Gs1Format.AffixCharCountMax() < Gs1Format.ByteCount(cellText, this.mEncoding))
                                 return false;
                         }
                     }

@@ -17,8 +17,8 @@ namespace JalbeTix.DotNet
 		/// <returns>整形したXML文字列</returns>
 		public static string FormatXmlString(string xml)
 		{
-			MemoryStream mStream = new MemoryStream();
-			XmlTextWriter writer = new XmlTextWriter(mStream, System.Text.Encoding.Unicode);
+			MemoryStream stream = new MemoryStream();
+			XmlTextWriter writer = new XmlTextWriter(stream, System.Text.Encoding.Unicode);
 			XmlDocument document = new XmlDocument();
 			// With no resolver, LoadXml does not fetch external DTDs or entities.
 			document.XmlResolver = null;
@@ -36,10 +36,10 @@ namespace JalbeTix.DotNet
 
 				// Have to rewind the MemoryStream in order to read
 				// its contents.
-				mStream.Position = 0;
+				stream.Position = 0;
 
 				// Read MemoryStream contents into a StreamReader.
-				StreamReader sReader = new StreamReader(mStream);
+				StreamReader sReader = new StreamReader(stream);
 
 				// Extract the text from the StreamReader.
 				string formattedXml = sReader.ReadToEnd();
